@@ -63,8 +63,8 @@ public static class StringHelpers
             }
             else
             {
-                // With no display unit, nothing is converted and the result is blank, even for a
-                // valid number.
+                // With no display unit, the value is shown in the base unit.
+                DisplayUnitType ??= BaseUnitType;
                 if (BaseUnitType is not null && DisplayUnitType is not null)
                 {
                     UnknownUnit value = new UnknownUnit(doubleValue, BaseUnitType);

@@ -34,7 +34,7 @@ public record HoopMomentUnit : UnitTypebase
     /// Uses the tonne-force defined in CustomUnits, so this static depends on CustomUnits being
     /// initialised first.
     /// </summary>
-    public static readonly HoopMomentUnit TonneForceMeterPerMeter = new HoopMomentUnit(CustomUnits.TonneForce, LengthUnit.Meter, LengthUnit.Meter, "tonnef/m/m");
+    public static readonly HoopMomentUnit TonneForceMeterPerMeter = new HoopMomentUnit(CustomUnits.TonneForce, LengthUnit.Meter, LengthUnit.Meter, "tonnef·m/m");
     public static readonly HoopMomentUnit MeganewtonMeterPerMeter = new HoopMomentUnit(ForceUnit.Meganewton, LengthUnit.Meter, LengthUnit.Meter, "MN·m/m");
     public static readonly HoopMomentUnit KilonewtonMeterPerMeter = new HoopMomentUnit(ForceUnit.Kilonewton, LengthUnit.Meter, LengthUnit.Meter, "KN·m/m");
     
