@@ -82,10 +82,10 @@ public static class StringHelpers
                     }
 
                     // For example, with DecimalPlaces 3, the value 1234.5678 is rounded to
-                    // 1234.568 and then formatted with "E3" as "1.235E+003".
+                    // 1234.568 and then formatted with "E2" to 3 significant digits as "1.23E+003".
                     if (UseScientificNotation && DecimalPlaces != int.MaxValue) // number of digits input is specified int.MaxValue
                     {
-                        string format = "E" + DecimalPlaces.ToString();
+                        string format = "E" + (DecimalPlaces - 1).ToString();
                         result = doubleValue.ToString(format);
                     }
                     else

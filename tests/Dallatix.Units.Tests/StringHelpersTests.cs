@@ -22,7 +22,7 @@ public class StringHelpersTests
     {
         Assert.Equal("2.089", StringHelpers.GetFormattedValue("", 100, true, PressureUnit.Kilopascal, CustomUnits.Ksf, 3));
         Assert.Equal("0.7376", StringHelpers.GetFormattedValue("", 1, true, MomentUnit.KilonewtonMeter, MomentUnit.KipsFoot, 4));
-        Assert.Equal("1.235E+003", StringHelpers.GetFormattedValue("", 1234.5678, true, MomentUnit.KilonewtonMeter, MomentUnit.KilonewtonMeter, 3, UseScientificNotation: true));
+        Assert.Equal("1.23E+003", StringHelpers.GetFormattedValue("", 1234.5678, true, MomentUnit.KilonewtonMeter, MomentUnit.KilonewtonMeter, 3, UseScientificNotation: true));
     }
 
     [Fact]
