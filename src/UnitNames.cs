@@ -12,7 +12,7 @@ public record HoopMomentUnit : UnitTypebase
     /// Builds a force times length over length unit. With both lengths the same, the value equals
     /// force per unit length, but the symbol keeps the three-part form.
     /// </summary>
-    public HoopMomentUnit(ForceUnit force, LengthUnit length, LengthUnit denom_length, string symbol = null)
+    public HoopMomentUnit(ForceUnit force, LengthUnit length, LengthUnit denom_length, string? symbol = null)
     {
         // A null symbol is passed through, so ToString then falls back to the unit's own text.
         Unit = new UnitSystem(force * length / denom_length, symbol);
@@ -49,7 +49,7 @@ public record HoopMomentUnit : UnitTypebase
 
 public record MomentUnit : UnitTypebase
 {
-    public MomentUnit(ForceUnit forceUnit, LengthUnit length, string symbol = null)
+    public MomentUnit(ForceUnit forceUnit, LengthUnit length, string? symbol = null)
     {
         // Moment is force times one length, with no per-length denominator as in HoopMomentUnit.
         Unit = new UnitSystem(forceUnit * length, symbol);
@@ -97,8 +97,8 @@ public record ElasticStiffnessUnit : UnitTypebase
     /// <summary>
     /// Readonly and set only in constructors; the prefix constructor never sets it.
     /// </summary>
-    private readonly string _symbol;
-    public string symbol
+    private readonly string? _symbol;
+    public string? symbol
     {
         get { return this._symbol; }
     }
