@@ -106,7 +106,7 @@ public record ElasticStiffnessUnit : UnitTypebase
     /// <summary>
     /// Makes a prefixed copy of an existing unit; no custom symbol is carried over.
     /// </summary>
-    public ElasticStiffnessUnit(PreFix SI, ElasticStiffnessUnit unit) : base(SI, unit) { }
+    public ElasticStiffnessUnit(PreFix prefix, ElasticStiffnessUnit unit) : base(prefix, unit) { }
 
     /// <summary>
     /// Copies an existing unit and can give it a display symbol that ToString shows instead of the
